@@ -32,7 +32,7 @@ namespace BreachPasswordTest.Branding {
 
         private readonly string regKeyPathx86 = @"\SOFTWARE\QuadaVia\Breached Password Test";
         /// <summary>
-        /// Read only when the key at the first path does not exist at all.
+        /// Read only when the key at the first path is missing or holds no DataDir.
         /// </summary>
         private readonly string regKeyPathx64 = @"\SOFTWARE\WOW6432Node\QuadaVia\Breached Password Test";
 
@@ -51,12 +51,10 @@ namespace BreachPasswordTest.Branding {
         /// Gets the Data Directory from the registry. If not present, return null.
         /// </summary>
         public string GetDataDir() {
-            // Null means the key is absent. An existing key without DataDir returns the empty
-            // default, so the second path is not tried and callers get an empty string rather than
-            // null.
-            object result = Registry.GetValue(Registry.LocalMachine + regKeyPathx86, "DataDir", string.Empty);
+            // Null means the key or its DataDir value is absent; then the second path is tried.
+            object result = Registry.GetValue(Registry.LocalMachine + regKeyPathx86, "DataDir", null);
             if (result == null) {
-                result = Registry.GetValue(Registry.LocalMachine + regKeyPathx64, "DataDir", string.Empty);
+                result = Registry.GetValue(Registry.LocalMachine + regKeyPathx64, "DataDir", null);
 
                 if (result == null) {
                     return null;
